@@ -693,7 +693,7 @@ namespace WindowsFormsApp8
             // The template is saved relative to the current working directory, but Workbooks.Add
             // below opens it from Application.StartupPath. Both must be the same folder, or Excel
             // opens a missing or stale file.
-            wc.DownloadFile("https://test-sql.example/updater/шаблоны/" + fname, fname);
+            wc.DownloadFile(Properties.Settings.Default.server + "updater/шаблоны/" + fname, fname);
             
                 Excel.Application excelApp = new Excel.Application();
                 // Workbooks.Add with a path creates a new workbook based on that file. The
@@ -812,7 +812,7 @@ namespace WindowsFormsApp8
             }
             // As in Excelka, the download goes to the working directory and is opened from
             // StartupPath, so the two must coincide.
-            wc.DownloadFile("https://test-sql.example/updater/шаблоны/" + fname, fname);
+            wc.DownloadFile(Properties.Settings.Default.server + "updater/шаблоны/" + fname, fname);
 
             Excel.Workbook newBook = excelApp.Workbooks.Add(Application.StartupPath + "/" + fname);
             Excel.Worksheet newSheet = (Excel.Worksheet)newBook.Sheets[1];
