@@ -40,6 +40,31 @@ namespace Zuby.ADGV
         }
 
         /// <summary>
+        /// Removing a row of a bound grid deletes it from the table behind, as the .NET grid does.
+        /// Mono's grid only drops the row from view, and fails on the current row.
+        /// </summary>
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new BoundRows(this);
+        }
+
+        class BoundRows : DataGridViewRowCollection
+        {
+            public BoundRows(DataGridView grid) : base(grid)
+            {
+            }
+
+            public override void Remove(DataGridViewRow dataGridViewRow)
+            {
+                DataRowView item = dataGridViewRow.DataBoundItem as DataRowView;
+                if (item == null)
+                    base.Remove(dataGridViewRow);
+                else
+                    item.Delete();
+            }
+        }
+
+        /// <summary>
         /// Clears the row filter of the table behind the grid, so every row shows again.
         /// </summary>
         public void CleanFilter()

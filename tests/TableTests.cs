@@ -71,12 +71,13 @@ namespace WindowsFormsApp8.Tests
         }
 
         [Fact]
-        public void Delete_removes_the_row_under_the_pointer_from_the_server_and_the_grid()
+        public void Delete_removes_the_clicked_row_from_the_server_and_the_grid()
         {
             sql.insertRows("bd=gamma&f1=delete.spe&f3=У-1");
             loadBase table = open(3);
             int r = index(table, "delete.spe");
             table.dgv.FirstDisplayedScrollingRowIndex = r;
+            table.dgv.CurrentCell = table.dgv[1, r];
             Rectangle cell = table.dgv.GetCellDisplayRectangle(1, r, false);
             raise(table, "dgv_MouseDown", table.dgv, new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0));
             click(table, "удалитьToolStripMenuItem");
