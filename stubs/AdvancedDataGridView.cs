@@ -60,7 +60,11 @@ namespace Zuby.ADGV
                 if (item == null)
                     base.Remove(dataGridViewRow);
                 else
+                {
+                    if (dataGridViewRow.Index == DataGridView.CurrentCellAddress.Y)
+                        DataGridView.CurrentCell = null;
                     item.Delete();
+                }
             }
         }
 
