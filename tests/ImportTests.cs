@@ -68,6 +68,7 @@ namespace WindowsFormsApp8.Tests
         {
             string empty = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             Assert.Equal("Проверьте файлы", import(open(2), empty));
+            Directory.Delete(empty);
         }
 
         [Fact]
