@@ -28,6 +28,9 @@ namespace WindowsFormsApp8
             return (TextBox)Controls["textBox" + k];
         }
 
+        /// <summary>
+        /// How many boxes the editor has, textBox1 included.
+        /// </summary>
         private int count()
         {
             int n = 1;
@@ -38,7 +41,7 @@ namespace WindowsFormsApp8
 
         protected override void OnLoad(EventArgs e)
         {
-            for (int k = 2; k <= count(); k++)
+            for (int k = 2, n = count(); k <= n; k++)
                 Controls.Add(new Label { Text = baza.MyDataGridView.Columns[k - 1].HeaderText, AutoSize = true, Location = new Point(box(k).Left - 190, box(k).Top + 3) });
             base.OnLoad(e);
         }
@@ -49,7 +52,7 @@ namespace WindowsFormsApp8
         protected string fields()
         {
             string form = "";
-            for (int k = 2; k <= count(); k++)
+            for (int k = 2, n = count(); k <= n; k++)
                 form += "&f" + (k - 1) + "=" + Uri.EscapeDataString(box(k).Text);
             return form;
         }
@@ -62,7 +65,7 @@ namespace WindowsFormsApp8
         {
             sql.updateRows("bd=" + table + "&id=" + box(1).Text + fields());
             DataGridViewRow row = baza.MyDataGridView.Rows[IndexRow];
-            for (int k = 2; k <= count(); k++)
+            for (int k = 2, n = count(); k <= n; k++)
                 row.Cells[k - 1].Value = box(k).Text;
             Close();
         }
