@@ -28,8 +28,9 @@ namespace WindowsFormsApp8.Tests
             });
             raise(table, "dgv_DoubleClick", table.dgv, null);
             Assert.Equal("42.5", table.dgv[10, r].Value);
-            Assert.Equal("42.5", (string)row(name, "edit.spe")["f10"]);
-            Assert.Equal("У-1", (string)row(name, "edit.spe")["f3"]);
+            var saved = row(name, "edit.spe");
+            Assert.Equal("42.5", (string)saved["f10"]);
+            Assert.Equal("У-1", (string)saved["f3"]);
         }
 
         [Fact]
@@ -42,8 +43,9 @@ namespace WindowsFormsApp8.Tests
             editor.textBox5.Text = "+5 & 10";
             editor.textBox32.Text = "Смирнова";
             click(editor, "button1");
-            Assert.Equal("+5 & 10", (string)row("otbor", "У-2")["f4"]);
-            Assert.Equal("Смирнова", (string)row("otbor", "У-2")["f31"]);
+            var plot = row("otbor", "У-2");
+            Assert.Equal("+5 & 10", (string)plot["f4"]);
+            Assert.Equal("Смирнова", (string)plot["f31"]);
             Assert.Equal("+5 & 10", table.dgv[4, index(table, "У-2")].Value);
         }
     }
