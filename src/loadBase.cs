@@ -243,8 +243,8 @@ namespace WindowsFormsApp8
         {
             if (baze==1)
             {
-                // An exception stops the loop silently. Rows already sent are deleted on the
-                // server and gone from the grid, and the rest stay.
+                // An exception stops the loop, with a message when the request failed. Rows already
+                // sent are deleted on the server and gone from the grid, and the rest stay.
                 try
                 {
                     foreach (DataGridViewRow row in dgv.SelectedRows)
@@ -256,6 +256,7 @@ namespace WindowsFormsApp8
                         dgv.Rows.Remove(row);
                     }
                 }
+                catch (WebException ex) { MessageBox.Show("Ошибка: " + ex.Message); }
                 catch { }
             }
             else if (baze == 2)
@@ -269,6 +270,7 @@ namespace WindowsFormsApp8
                         dgv.Rows.Remove(row);
                     }
                 }
+                catch (WebException ex) { MessageBox.Show("Ошибка: " + ex.Message); }
                 catch { }
             }
             else if (baze == 3)
@@ -282,6 +284,7 @@ namespace WindowsFormsApp8
                         dgv.Rows.Remove(row);
                     }
                 }
+                catch (WebException ex) { MessageBox.Show("Ошибка: " + ex.Message); }
                 catch { }
             }
         }
@@ -346,7 +349,7 @@ namespace WindowsFormsApp8
                     for (int ii = 0; ii < Files.Length; ii++)
                     {
                         // A file that is not well-formed XML throws here. The outer catch then
-                        // ends the whole import without a message, and files already inserted stay
+                        // ends the whole import with a message, and files already inserted stay
                         // in the table.
                         XDocument doc = XDocument.Load(Files[ii]);
                         List<XElement> xElements = doc.Descendants("b3").Elements().ToList();
@@ -382,7 +385,7 @@ namespace WindowsFormsApp8
                         // The server answers with a JSON array whose first object has a numeric
                         // "result". Any value above zero means a row with this f1 already exists,
                         // so the file is skipped and nothing is inserted for it.
-                        string objCheck = sql.checkRows("bd=beta&f1=" + spectrum.Last());
+                        string objCheck = sql.checkRows("bd=beta&f1=" + WebUtility.UrlEncode(spectrum.Last()));
                         JArray answerCH = JArray.Parse(objCheck);
                         JToken resultCH = answerCH[0]["result"];
                         int resultOk = resultCH.ToObject<int>();
@@ -484,13 +487,13 @@ namespace WindowsFormsApp8
                         // The fN order is the column order of the beta table. f14–f16 carry Cs-137
                         // value, error and МДА, f17–f19 K-40, and f20–f22 Sr-90, matching grid
                         // columns 14–22. Reordering here shifts data between columns.
-                        string str = sql.insertRows("bd=beta&f1=" + spectrum.Last() + "&f2=" + file + "&f3=" + washing_id + "&f4=" + nameEmployes + "&f5=" + mass + "&f6=" + timeReal + "&f7=" + equipment + "&f8=" + dateMeasurement + "&f9=" + type + "&f10=" + level + "&f11=" + level_date[0] + "&f12=" + site_loc + "&f13=" + site_loc2 + "&f14=" + f + "&f15=" + g + "&f16=" + h + "&f17=" + i + "&f18=" + j + "&f19=" + a + "&f20=" + m + "&f21=" + n + "&f22=" + o);
+                        string str = sql.insertRows("bd=beta&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(file) + "&f3=" + WebUtility.UrlEncode(washing_id) + "&f4=" + WebUtility.UrlEncode(nameEmployes) + "&f5=" + WebUtility.UrlEncode(mass) + "&f6=" + WebUtility.UrlEncode(timeReal) + "&f7=" + WebUtility.UrlEncode(equipment) + "&f8=" + WebUtility.UrlEncode(dateMeasurement) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(level) + "&f11=" + WebUtility.UrlEncode(level_date[0]) + "&f12=" + WebUtility.UrlEncode(site_loc) + "&f13=" + WebUtility.UrlEncode(site_loc2) + "&f14=" + WebUtility.UrlEncode(f) + "&f15=" + WebUtility.UrlEncode(g) + "&f16=" + WebUtility.UrlEncode(h) + "&f17=" + WebUtility.UrlEncode(i) + "&f18=" + WebUtility.UrlEncode(j) + "&f19=" + WebUtility.UrlEncode(a) + "&f20=" + WebUtility.UrlEncode(m) + "&f21=" + WebUtility.UrlEncode(n) + "&f22=" + WebUtility.UrlEncode(o));
                     }
                     // The count reports only skipped duplicates. Files skipped by type are not
                     // included.
                     MessageBox.Show("Обработка закончена! Обнаружено дубликатов:"+count.ToString());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show("Обработка прервана: " + ex.Message); }
             }
             else if (baze == 3)
             {
@@ -540,7 +543,7 @@ namespace WindowsFormsApp8
                         string[] level_date = sampling_level.Split('.');
                         string site_loc = GetValueXelement(xElements, "m17");
                         string site_loc2 = GetValueXelement(xElements, "m15").Trim();
-                        string objCheck = sql.checkRows("bd=gamma&f1=" + spectrum.Last());
+                        string objCheck = sql.checkRows("bd=gamma&f1=" + WebUtility.UrlEncode(spectrum.Last()));
                         JArray answerCH = JArray.Parse(objCheck);
                         JToken resultCH = answerCH[0]["result"];
                         int resultOk = resultCH.ToObject<int>();
@@ -651,11 +654,11 @@ namespace WindowsFormsApp8
                         }
                         // Same layout as the beta insert, with Ra-226 in f20–f22 and Th-232 in
                         // f23–f25, matching grid columns 20–25.
-                        string str = sql.insertRows("bd=gamma&f1=" + spectrum.Last() + "&f2=" + file + "&f3=" + washing_id + "&f4=" + nameEmployes + "&f5=" + mass + "&f6=" + timeReal + "&f7=" + equipment + "&f8=" + dateMeasurement + "&f9=" + type + "&f10=" + level + "&f11=" + level_date[0] + "&f12=" + site_loc + "&f13=" + site_loc2 + "&f14=" + f + "&f15=" + g + "&f16=" + h + "&f17=" + i + "&f18=" + j + "&f19=" + a + "&f20=" + m + "&f21=" + n + "&f22=" + o + "&f23=" + p + "&f24=" + q + "&f25=" + r);
+                        string str = sql.insertRows("bd=gamma&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(file) + "&f3=" + WebUtility.UrlEncode(washing_id) + "&f4=" + WebUtility.UrlEncode(nameEmployes) + "&f5=" + WebUtility.UrlEncode(mass) + "&f6=" + WebUtility.UrlEncode(timeReal) + "&f7=" + WebUtility.UrlEncode(equipment) + "&f8=" + WebUtility.UrlEncode(dateMeasurement) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(level) + "&f11=" + WebUtility.UrlEncode(level_date[0]) + "&f12=" + WebUtility.UrlEncode(site_loc) + "&f13=" + WebUtility.UrlEncode(site_loc2) + "&f14=" + WebUtility.UrlEncode(f) + "&f15=" + WebUtility.UrlEncode(g) + "&f16=" + WebUtility.UrlEncode(h) + "&f17=" + WebUtility.UrlEncode(i) + "&f18=" + WebUtility.UrlEncode(j) + "&f19=" + WebUtility.UrlEncode(a) + "&f20=" + WebUtility.UrlEncode(m) + "&f21=" + WebUtility.UrlEncode(n) + "&f22=" + WebUtility.UrlEncode(o) + "&f23=" + WebUtility.UrlEncode(p) + "&f24=" + WebUtility.UrlEncode(q) + "&f25=" + WebUtility.UrlEncode(r));
                     }
                     MessageBox.Show("Обработка закончена! Обнаружено дубликатов:" + count.ToString());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show("Обработка прервана: " + ex.Message); }
             }
         }
 
@@ -693,7 +696,9 @@ namespace WindowsFormsApp8
             // The template is saved relative to the current working directory, but Workbooks.Add
             // below opens it from Application.StartupPath. Both must be the same folder, or Excel
             // opens a missing or stale file.
-            wc.DownloadFile(Properties.Settings.Default.server + "updater/шаблоны/" + fname, fname);
+            try
+            {
+                wc.DownloadFile(Properties.Settings.Default.server + "updater/шаблоны/" + fname, fname);
             
                 Excel.Application excelApp = new Excel.Application();
                 // Workbooks.Add with a path creates a new workbook based on that file. The
@@ -710,15 +715,17 @@ namespace WindowsFormsApp8
                 // keeps Excel open after the thread's references are gone.
                 excelApp.Visible = true;
                 excelApp.UserControl = true;
-            
+            }
+            catch (Exception ex) { MessageBox.Show("Ошибка: " + ex.Message); }
         }
 
         private void объединитьСУчасткамиToolStripMenuItem_Click(object sender, EventArgs e)
         {
             progressBar1.Maximum = 100;
             progressBar1.Step = 1;
-            // BackgroundWorker allows one run at a time. A second click while it is still busy
-            // throws InvalidOperationException.
+            // BackgroundWorker allows one run at a time, so a click while it is still busy is ignored.
+            if (bw.IsBusy)
+                return;
             bw.RunWorkerAsync();
         }
         /// <summary>
@@ -747,10 +754,16 @@ namespace WindowsFormsApp8
         }
 
         /// <summary>
-        /// Sets "Окончено" whether DoWork finished or threw, since e.Error is not checked.
+        /// Sets "Окончено" when DoWork finished, and shows the error when it threw.
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                label1.Text = "Ошибка";
+                MessageBox.Show("Ошибка: " + e.Error.Message);
+                return;
+            }
             label1.Text = "Окончено";
         }
 
@@ -780,7 +793,7 @@ namespace WindowsFormsApp8
                 var cc = JsonConvert.DeserializeObject<List<Otborka>>(objChek);
 
                 // Only the first plot returned for a code is used. An empty answer throws here,
-                // which ends DoWork, and RunWorkerCompleted still sets the label.
+                // which ends DoWork, and RunWorkerCompleted shows the error.
                 arrd[r] = cc[0];
 
                 for (int c = 1; c < dgv.ColumnCount; c++)
@@ -821,19 +834,19 @@ namespace WindowsFormsApp8
             int ff = 1;
             foreach (Otborka item in arrd)
             {
-                newSheet.Cells[ff+=1, 1].Value = item.field1.ToString();
-                newSheet.Cells[ff, 2].Value = item.field2.ToString();
-                newSheet.Cells[ff, 3].Value = item.field3.ToString();
-                newSheet.Cells[ff, 4].Value = item.field4.ToString();
-                newSheet.Cells[ff, 5].Value = item.field5.ToString();
-                newSheet.Cells[ff, 6].Value = item.field6.ToString();
-                newSheet.Cells[ff, 7].Value = item.field7.ToString();
-                newSheet.Cells[ff, 8].Value = item.field8.ToString();
-                newSheet.Cells[ff, 9].Value = item.field9.ToString();
-                newSheet.Cells[ff, 10].Value = item.field10.ToString();
-                newSheet.Cells[ff, 11].Value = item.field11.ToString();
-                newSheet.Cells[ff, 12].Value = item.field12.ToString();
-                newSheet.Cells[ff, 13].Value = item.field14.ToString();
+                newSheet.Cells[ff+=1, 1].Value = item.field1?.ToString();
+                newSheet.Cells[ff, 2].Value = item.field2?.ToString();
+                newSheet.Cells[ff, 3].Value = item.field3?.ToString();
+                newSheet.Cells[ff, 4].Value = item.field4?.ToString();
+                newSheet.Cells[ff, 5].Value = item.field5?.ToString();
+                newSheet.Cells[ff, 6].Value = item.field6?.ToString();
+                newSheet.Cells[ff, 7].Value = item.field7?.ToString();
+                newSheet.Cells[ff, 8].Value = item.field8?.ToString();
+                newSheet.Cells[ff, 9].Value = item.field9?.ToString();
+                newSheet.Cells[ff, 10].Value = item.field10?.ToString();
+                newSheet.Cells[ff, 11].Value = item.field11?.ToString();
+                newSheet.Cells[ff, 12].Value = item.field12?.ToString();
+                newSheet.Cells[ff, 13].Value = item.field14?.ToString();
             }
             // N is the column right after the 13 plot columns A–M, so each measurement row sits
             // beside the plot it was joined with.

@@ -36,7 +36,7 @@ namespace WindowsFormsApp8.Tests
             Assert.Equal("Обработка закончена! Обнаружено дубликатов:0", import(table, spectra));
             Assert.Equal(spectra, Properties.Settings.Default.patchSave);
             var first = row("beta", "b1001.spe");
-            Assert.Equal(new[] { "Б-1001", "У-1", "Почва", "0-5 см", "Лес", "Сухая", "2024.05.14", "Kuveta", "10.2", "3600", "УМФ-2000", "Сидоров" },
+            Assert.Equal(new[] { "Б-1001", "У-1", "Почва", "0-5 см", "Лес & луг", "Сухая", "2024.05.14", "Kuveta", "10.2", "3600", "УМФ-2000", "Сидоров" },
                 Enumerable.Range(2, 12).Select(f => (string)first["f" + f]));
             Assert.Equal(new[] { "150", "12", "6", "410", "14", "28", "<МДА", "<МДА", "<МДА" },
                 Enumerable.Range(14, 9).Select(f => (string)first["f" + f]));
@@ -55,8 +55,8 @@ namespace WindowsFormsApp8.Tests
             loadBase table = open(3);
             Assert.Equal("Обработка закончена! Обнаружено дубликатов:0", import(table, spectra));
             var spectrum = row("gamma", "g1001.spe");
-            Assert.Equal(new[] { "Marinelli", "402.7", "7200", "Canberra", "Орлова" },
-                Enumerable.Range(9, 5).Select(f => (string)spectrum["f" + f]));
+            Assert.Equal(new[] { "Сухая+влажная", "2024.05.16", "Marinelli", "402.7", "7200", "Canberra", "Орлова" },
+                Enumerable.Range(7, 7).Select(f => (string)spectrum["f" + f]));
             Assert.Equal(new[] { "310", "6", "3", "520", "9", "20", "<МДА", "<МДА", "7", "18", "25", "8" },
                 Enumerable.Range(14, 12).Select(f => (string)spectrum["f" + f]));
             Assert.DoesNotContain(rows("gamma"), g => ((string)g["f1"]).StartsWith("b1"));
@@ -64,11 +64,14 @@ namespace WindowsFormsApp8.Tests
         }
 
         [Fact]
-        public void A_folder_without_spectra_is_refused()
+        public void A_folder_without_readable_spectra_is_refused()
         {
             string empty = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             Assert.Equal("Проверьте файлы", import(open(2), empty));
-            Directory.Delete(empty);
+            File.WriteAllText(Path.Combine(empty, "broken.fp3"), "<fp3><b3>");
+            Assert.StartsWith("Обработка прервана: ", import(open(2), empty));
+            Assert.StartsWith("Обработка прервана: ", import(open(3), empty));
+            Directory.Delete(empty, true);
         }
 
         [Fact]
