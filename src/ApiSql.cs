@@ -1,4 +1,3 @@
-using System;
 using System.Net;
 using System.Runtime.CompilerServices;
 using System.Text;
@@ -42,7 +41,7 @@ namespace WindowsFormsApp8
         /// </summary>
         public string objExcel(string code)
         {
-            return post("f1=" + Uri.EscapeDataString(code));
+            return post("f1=" + WebUtility.UrlEncode(code));
         }
 
         public string deleteRows(string form)

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Net;
 using System.Windows.Forms;
 
 namespace WindowsFormsApp8
@@ -53,7 +54,7 @@ namespace WindowsFormsApp8
         {
             string form = "";
             for (int k = 2, n = count(); k <= n; k++)
-                form += "&f" + (k - 1) + "=" + Uri.EscapeDataString(box(k).Text);
+                form += "&f" + (k - 1) + "=" + WebUtility.UrlEncode(box(k).Text);
             return form;
         }
 
