@@ -356,32 +356,32 @@ namespace WindowsFormsApp8
                         // GetValueXelement returns null when the element is missing. The Split,
                         // Replace and Trim calls on m9, m16, m14 and m15 then throw, which ends
                         // the import through the outer catch.
-                        string numberСanister = GetValueXelement(xElements, "m9");
+                        string file = GetValueXelement(xElements, "m9");
                         // Only the part after the last backslash is used as the key f1. For
                         // example "a\b\c" gives "c", and a value with no backslash is used whole.
-                        string[] spectrum = numberСanister.Split('\\');
-                        string file = GetValueXelement(xElements, "m10");
-                        string washing_id = GetValueXelement(xElements, "m31");
-                        string nameEmployes = GetValueXelement(xElements, "m29");
-                        string mass = GetValueXelement(xElements, "m33");
-                        string timeReal = GetValueXelement(xElements, "m35");
-                        string equipment = GetValueXelement(xElements, "m37");
-                        string dateMeasurement = GetValueXelement(xElements, "m16");
+                        string[] spectrum = file.Split('\\');
+                        string numberCanister = GetValueXelement(xElements, "m10");
+                        string plotCode = GetValueXelement(xElements, "m31");
+                        string description1 = GetValueXelement(xElements, "m29");
+                        string description2 = GetValueXelement(xElements, "m33");
+                        string description3 = GetValueXelement(xElements, "m35");
+                        string descriptionOther = GetValueXelement(xElements, "m37");
+                        string dateSampling = GetValueXelement(xElements, "m16");
                         // Dashes become dots, so "a-b-c" is sent as "a.b.c".
-                        dateMeasurement = dateMeasurement.Replace("-", ".");
+                        dateSampling = dateSampling.Replace("-", ".");
                         string type = GetValueXelement(xElements, "m12");
                         // Beta import takes only spectra whose m12 equals "Kuveta" exactly, case
                         // included. All other files are left to the gamma import and are not
                         // counted as duplicates.
                         if (type != "Kuveta")
                             continue;
-                        string level = GetValueXelement(xElements, "m13");
-                        string sampling_level = GetValueXelement(xElements, "m14");
+                        string mass = GetValueXelement(xElements, "m13");
+                        string timeReal = GetValueXelement(xElements, "m14");
                         // Only the text before the first dot goes into f11. For example "x.y"
                         // gives "x", and a value without a dot is sent unchanged.
-                        string[] level_date = sampling_level.Split('.');
-                        string site_loc = GetValueXelement(xElements, "m17");
-                        string site_loc2 = GetValueXelement(xElements, "m15").Trim();
+                        string[] timeRealParts = timeReal.Split('.');
+                        string equipment = GetValueXelement(xElements, "m17");
+                        string nameEmployes = GetValueXelement(xElements, "m15").Trim();
                         // The server answers with a JSON array whose first object has a numeric
                         // "result". Any value above zero means a row with this f1 already exists,
                         // so the file is skipped and nothing is inserted for it.
@@ -487,7 +487,7 @@ namespace WindowsFormsApp8
                         // The fN order is the column order of the beta table. f14–f16 carry Cs-137
                         // value, error and МДА, f17–f19 K-40, and f20–f22 Sr-90, matching grid
                         // columns 14–22. Reordering here shifts data between columns.
-                        string str = sql.insertRows("bd=beta&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(file) + "&f3=" + WebUtility.UrlEncode(washing_id) + "&f4=" + WebUtility.UrlEncode(nameEmployes) + "&f5=" + WebUtility.UrlEncode(mass) + "&f6=" + WebUtility.UrlEncode(timeReal) + "&f7=" + WebUtility.UrlEncode(equipment) + "&f8=" + WebUtility.UrlEncode(dateMeasurement) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(level) + "&f11=" + WebUtility.UrlEncode(level_date[0]) + "&f12=" + WebUtility.UrlEncode(site_loc) + "&f13=" + WebUtility.UrlEncode(site_loc2) + "&f14=" + WebUtility.UrlEncode(f) + "&f15=" + WebUtility.UrlEncode(g) + "&f16=" + WebUtility.UrlEncode(h) + "&f17=" + WebUtility.UrlEncode(i) + "&f18=" + WebUtility.UrlEncode(j) + "&f19=" + WebUtility.UrlEncode(a) + "&f20=" + WebUtility.UrlEncode(m) + "&f21=" + WebUtility.UrlEncode(n) + "&f22=" + WebUtility.UrlEncode(o));
+                        string str = sql.insertRows("bd=beta&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(numberCanister) + "&f3=" + WebUtility.UrlEncode(plotCode) + "&f4=" + WebUtility.UrlEncode(description1) + "&f5=" + WebUtility.UrlEncode(description2) + "&f6=" + WebUtility.UrlEncode(description3) + "&f7=" + WebUtility.UrlEncode(descriptionOther) + "&f8=" + WebUtility.UrlEncode(dateSampling) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(mass) + "&f11=" + WebUtility.UrlEncode(timeRealParts[0]) + "&f12=" + WebUtility.UrlEncode(equipment) + "&f13=" + WebUtility.UrlEncode(nameEmployes) + "&f14=" + WebUtility.UrlEncode(f) + "&f15=" + WebUtility.UrlEncode(g) + "&f16=" + WebUtility.UrlEncode(h) + "&f17=" + WebUtility.UrlEncode(i) + "&f18=" + WebUtility.UrlEncode(j) + "&f19=" + WebUtility.UrlEncode(a) + "&f20=" + WebUtility.UrlEncode(m) + "&f21=" + WebUtility.UrlEncode(n) + "&f22=" + WebUtility.UrlEncode(o));
                     }
                     // The count reports only skipped duplicates. Files skipped by type are not
                     // included.
@@ -522,27 +522,27 @@ namespace WindowsFormsApp8
                     {
                         XDocument doc = XDocument.Load(Files[ii]);
                         List<XElement> xElements = doc.Descendants("b3").Elements().ToList();
-                        string numberСanister = GetValueXelement(xElements, "m9");
-                        string[] spectrum = numberСanister.Split('\\');
-                        string file = GetValueXelement(xElements, "m10");
-                        string washing_id = GetValueXelement(xElements, "m31");
-                        string nameEmployes = GetValueXelement(xElements, "m29");
-                        string mass = GetValueXelement(xElements, "m33");
-                        string timeReal = GetValueXelement(xElements, "m35");
-                        string equipment = GetValueXelement(xElements, "m37");
-                        string dateMeasurement = GetValueXelement(xElements, "m16");
-                        dateMeasurement = dateMeasurement.Replace("-", ".");
+                        string file = GetValueXelement(xElements, "m9");
+                        string[] spectrum = file.Split('\\');
+                        string numberCanister = GetValueXelement(xElements, "m10");
+                        string plotCode = GetValueXelement(xElements, "m31");
+                        string description1 = GetValueXelement(xElements, "m29");
+                        string description2 = GetValueXelement(xElements, "m33");
+                        string description3 = GetValueXelement(xElements, "m35");
+                        string descriptionOther = GetValueXelement(xElements, "m37");
+                        string dateSampling = GetValueXelement(xElements, "m16");
+                        dateSampling = dateSampling.Replace("-", ".");
                         string type = GetValueXelement(xElements, "m12");
                         // Gamma import takes every spectrum whose m12 is not "Kuveta", the exact
                         // complement of the beta import. One folder can therefore feed both tables
                         // without a file landing in both.
                         if (type == "Kuveta")
                             continue;
-                        string level = GetValueXelement(xElements, "m13");
-                        string sampling_level = GetValueXelement(xElements, "m14");
-                        string[] level_date = sampling_level.Split('.');
-                        string site_loc = GetValueXelement(xElements, "m17");
-                        string site_loc2 = GetValueXelement(xElements, "m15").Trim();
+                        string mass = GetValueXelement(xElements, "m13");
+                        string timeReal = GetValueXelement(xElements, "m14");
+                        string[] timeRealParts = timeReal.Split('.');
+                        string equipment = GetValueXelement(xElements, "m17");
+                        string nameEmployes = GetValueXelement(xElements, "m15").Trim();
                         string objCheck = sql.checkRows("bd=gamma&f1=" + WebUtility.UrlEncode(spectrum.Last()));
                         JArray answerCH = JArray.Parse(objCheck);
                         JToken resultCH = answerCH[0]["result"];
@@ -654,7 +654,7 @@ namespace WindowsFormsApp8
                         }
                         // Same layout as the beta insert, with Ra-226 in f20–f22 and Th-232 in
                         // f23–f25, matching grid columns 20–25.
-                        string str = sql.insertRows("bd=gamma&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(file) + "&f3=" + WebUtility.UrlEncode(washing_id) + "&f4=" + WebUtility.UrlEncode(nameEmployes) + "&f5=" + WebUtility.UrlEncode(mass) + "&f6=" + WebUtility.UrlEncode(timeReal) + "&f7=" + WebUtility.UrlEncode(equipment) + "&f8=" + WebUtility.UrlEncode(dateMeasurement) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(level) + "&f11=" + WebUtility.UrlEncode(level_date[0]) + "&f12=" + WebUtility.UrlEncode(site_loc) + "&f13=" + WebUtility.UrlEncode(site_loc2) + "&f14=" + WebUtility.UrlEncode(f) + "&f15=" + WebUtility.UrlEncode(g) + "&f16=" + WebUtility.UrlEncode(h) + "&f17=" + WebUtility.UrlEncode(i) + "&f18=" + WebUtility.UrlEncode(j) + "&f19=" + WebUtility.UrlEncode(a) + "&f20=" + WebUtility.UrlEncode(m) + "&f21=" + WebUtility.UrlEncode(n) + "&f22=" + WebUtility.UrlEncode(o) + "&f23=" + WebUtility.UrlEncode(p) + "&f24=" + WebUtility.UrlEncode(q) + "&f25=" + WebUtility.UrlEncode(r));
+                        string str = sql.insertRows("bd=gamma&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(numberCanister) + "&f3=" + WebUtility.UrlEncode(plotCode) + "&f4=" + WebUtility.UrlEncode(description1) + "&f5=" + WebUtility.UrlEncode(description2) + "&f6=" + WebUtility.UrlEncode(description3) + "&f7=" + WebUtility.UrlEncode(descriptionOther) + "&f8=" + WebUtility.UrlEncode(dateSampling) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(mass) + "&f11=" + WebUtility.UrlEncode(timeRealParts[0]) + "&f12=" + WebUtility.UrlEncode(equipment) + "&f13=" + WebUtility.UrlEncode(nameEmployes) + "&f14=" + WebUtility.UrlEncode(f) + "&f15=" + WebUtility.UrlEncode(g) + "&f16=" + WebUtility.UrlEncode(h) + "&f17=" + WebUtility.UrlEncode(i) + "&f18=" + WebUtility.UrlEncode(j) + "&f19=" + WebUtility.UrlEncode(a) + "&f20=" + WebUtility.UrlEncode(m) + "&f21=" + WebUtility.UrlEncode(n) + "&f22=" + WebUtility.UrlEncode(o) + "&f23=" + WebUtility.UrlEncode(p) + "&f24=" + WebUtility.UrlEncode(q) + "&f25=" + WebUtility.UrlEncode(r));
                     }
                     MessageBox.Show("Обработка закончена! Обнаружено дубликатов:" + count.ToString());
                 }
