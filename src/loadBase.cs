@@ -321,8 +321,8 @@ namespace WindowsFormsApp8
             else if (baze == 2)
             {
                 string[] arr = { "Cs-137", "K-40", "Sr-90" };
-                string f = "", g = "", h = "", i = "";
-                string j = "", a = "", m = "", n = "", o = "";
+                string csValue = "", csError = "", csMda = "", kValue = "";
+                string kError = "", kMda = "", srValue = "", srError = "", srMda = "";
                 int count = 0;
                 try
                 {
@@ -418,42 +418,42 @@ namespace WindowsFormsApp8
                                     {
                                         if (name == "Cs-137")
                                         {
-                                            f = "<МДА";
-                                            g = "<МДА";
-                                            h = "<МДА";
+                                            csValue = "<МДА";
+                                            csError = "<МДА";
+                                            csMda = "<МДА";
                                         }
                                         else if (name=="K-40")
                                         {
-                                            i = "<МДА";
-                                            j = "<МДА";
-                                            a = "<МДА";
+                                            kValue = "<МДА";
+                                            kError = "<МДА";
+                                            kMda = "<МДА";
                                         }
                                         else if (name=="Sr-90")
                                         {
-                                            m = "<МДА";
-                                            n = "<МДА";
-                                            o = "<МДА";
+                                            srValue = "<МДА";
+                                            srError = "<МДА";
+                                            srMda = "<МДА";
                                         }
                                     }
                                     else
                                     {
                                         if (name == "Cs-137")
                                         {
-                                            f = val;
-                                            g = err;
-                                            h = mda;
+                                            csValue = val;
+                                            csError = err;
+                                            csMda = mda;
                                         }
                                         else if (name== "K-40")
                                         {
-                                            i = val;
-                                            j = err;
-                                            a = mda;
+                                            kValue = val;
+                                            kError = err;
+                                            kMda = mda;
                                         }
                                         else if (name== "Sr-90")
                                         {
-                                            m = val;
-                                            n = err;
-                                            o = mda;
+                                            srValue = val;
+                                            srError = err;
+                                            srMda = mda;
                                         }
                                     }
                                 }
@@ -464,21 +464,21 @@ namespace WindowsFormsApp8
                                     // before the insert.
                                     if (arr[k] == "Cs-137")
                                     {
-                                        f = "<МДА";
-                                        g = "<МДА";
-                                        h = "<МДА";
+                                        csValue = "<МДА";
+                                        csError = "<МДА";
+                                        csMda = "<МДА";
                                     }
                                     else if (arr[k] == "K-40")
                                     {
-                                        i = "<МДА";
-                                        j = "<МДА";
-                                        a = "<МДА";
+                                        kValue = "<МДА";
+                                        kError = "<МДА";
+                                        kMda = "<МДА";
                                     }
                                     else if (arr[k] == "Sr-90")
                                     {
-                                        m = "<МДА";
-                                        n = "<МДА";
-                                        o = "<МДА";
+                                        srValue = "<МДА";
+                                        srError = "<МДА";
+                                        srMda = "<МДА";
                                     }
                                 }
 
@@ -487,7 +487,7 @@ namespace WindowsFormsApp8
                         // The fN order is the column order of the beta table. f14–f16 carry Cs-137
                         // value, error and МДА, f17–f19 K-40, and f20–f22 Sr-90, matching grid
                         // columns 14–22. Reordering here shifts data between columns.
-                        string str = sql.insertRows("bd=beta&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(numberCanister) + "&f3=" + WebUtility.UrlEncode(plotCode) + "&f4=" + WebUtility.UrlEncode(description1) + "&f5=" + WebUtility.UrlEncode(description2) + "&f6=" + WebUtility.UrlEncode(description3) + "&f7=" + WebUtility.UrlEncode(descriptionOther) + "&f8=" + WebUtility.UrlEncode(dateSampling) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(mass) + "&f11=" + WebUtility.UrlEncode(timeRealParts[0]) + "&f12=" + WebUtility.UrlEncode(equipment) + "&f13=" + WebUtility.UrlEncode(nameEmployes) + "&f14=" + WebUtility.UrlEncode(f) + "&f15=" + WebUtility.UrlEncode(g) + "&f16=" + WebUtility.UrlEncode(h) + "&f17=" + WebUtility.UrlEncode(i) + "&f18=" + WebUtility.UrlEncode(j) + "&f19=" + WebUtility.UrlEncode(a) + "&f20=" + WebUtility.UrlEncode(m) + "&f21=" + WebUtility.UrlEncode(n) + "&f22=" + WebUtility.UrlEncode(o));
+                        string str = sql.insertRows("bd=beta&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(numberCanister) + "&f3=" + WebUtility.UrlEncode(plotCode) + "&f4=" + WebUtility.UrlEncode(description1) + "&f5=" + WebUtility.UrlEncode(description2) + "&f6=" + WebUtility.UrlEncode(description3) + "&f7=" + WebUtility.UrlEncode(descriptionOther) + "&f8=" + WebUtility.UrlEncode(dateSampling) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(mass) + "&f11=" + WebUtility.UrlEncode(timeRealParts[0]) + "&f12=" + WebUtility.UrlEncode(equipment) + "&f13=" + WebUtility.UrlEncode(nameEmployes) + "&f14=" + WebUtility.UrlEncode(csValue) + "&f15=" + WebUtility.UrlEncode(csError) + "&f16=" + WebUtility.UrlEncode(csMda) + "&f17=" + WebUtility.UrlEncode(kValue) + "&f18=" + WebUtility.UrlEncode(kError) + "&f19=" + WebUtility.UrlEncode(kMda) + "&f20=" + WebUtility.UrlEncode(srValue) + "&f21=" + WebUtility.UrlEncode(srError) + "&f22=" + WebUtility.UrlEncode(srMda));
                     }
                     // The count reports only skipped duplicates. Files skipped by type are not
                     // included.
@@ -498,8 +498,8 @@ namespace WindowsFormsApp8
             else if (baze == 3)
             {
                 string[] arr = { "Cs-137", "K-40", "Ra-226", "Th-232" };
-                string f = "", g = "", h = "", i = "";
-                string j = "", a = "", m = "", n = "", o = "", p = "", q = "", r = "";
+                string csValue = "", csError = "", csMda = "", kValue = "";
+                string kError = "", kMda = "", raValue = "", raError = "", raMda = "", thValue = "", thError = "", thMda = "";
                 int count = 0;
                 try
                 {
@@ -571,54 +571,54 @@ namespace WindowsFormsApp8
                                     {
                                         if (name == "Cs-137")
                                         {
-                                            f = "<МДА";
-                                            g = "<МДА";
-                                            h = mda;
+                                            csValue = "<МДА";
+                                            csError = "<МДА";
+                                            csMda = mda;
                                         }
                                         else if (name == "K-40")
                                         {
-                                            i = "<МДА";
-                                            j = "<МДА";
-                                            a = mda;
+                                            kValue = "<МДА";
+                                            kError = "<МДА";
+                                            kMda = mda;
                                         }
                                         else if (name == "Ra-226")
                                         {
-                                            m = "<МДА";
-                                            n = "<МДА";
-                                            o = mda;
+                                            raValue = "<МДА";
+                                            raError = "<МДА";
+                                            raMda = mda;
                                         }
                                         else if (name == "Th-232")
                                         {
-                                            p = "<МДА";
-                                            q = "<МДА";
-                                            r = mda;
+                                            thValue = "<МДА";
+                                            thError = "<МДА";
+                                            thMda = mda;
                                         }
                                     }
                                     else
                                     {
                                         if (name == "Cs-137")
                                         {
-                                            f = val;
-                                            g = err;
-                                            h = mda;
+                                            csValue = val;
+                                            csError = err;
+                                            csMda = mda;
                                         }
                                         else if (name == "K-40")
                                         {
-                                            i = val;
-                                            j = err;
-                                            a = mda;
+                                            kValue = val;
+                                            kError = err;
+                                            kMda = mda;
                                         }
                                         else if (name == "Ra-226")
                                         {
-                                            m = val;
-                                            n = err;
-                                            o = mda;
+                                            raValue = val;
+                                            raError = err;
+                                            raMda = mda;
                                         }
                                         else if (name == "Th-232")
                                         {
-                                            p = val;
-                                            q = err;
-                                            r = mda;
+                                            thValue = val;
+                                            thError = err;
+                                            thMda = mda;
                                         }
                                     }
                                 }
@@ -626,27 +626,27 @@ namespace WindowsFormsApp8
                                 {
                                     if (arr[k] == "Cs-137")
                                     {
-                                        f = "<МДА";
-                                        g = "<МДА";
-                                        h = "<МДА";
+                                        csValue = "<МДА";
+                                        csError = "<МДА";
+                                        csMda = "<МДА";
                                     }
                                     if (arr[k] == "K-40")
                                     {
-                                        i = "<МДА";
-                                        j = "<МДА";
-                                        a = "<МДА";
+                                        kValue = "<МДА";
+                                        kError = "<МДА";
+                                        kMda = "<МДА";
                                     }
                                     else if (arr[k] == "Ra-226")
                                     {
-                                        m = "<МДА";
-                                        n = "<МДА";
-                                        o = "<МДА";
+                                        raValue = "<МДА";
+                                        raError = "<МДА";
+                                        raMda = "<МДА";
                                     }
                                     else if (arr[k] == "Th-232")
                                     {
-                                        p = "<МДА";
-                                        q = "<МДА";
-                                        r = "<МДА";
+                                        thValue = "<МДА";
+                                        thError = "<МДА";
+                                        thMda = "<МДА";
                                     }
                                 }
 
@@ -654,7 +654,7 @@ namespace WindowsFormsApp8
                         }
                         // Same layout as the beta insert, with Ra-226 in f20–f22 and Th-232 in
                         // f23–f25, matching grid columns 20–25.
-                        string str = sql.insertRows("bd=gamma&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(numberCanister) + "&f3=" + WebUtility.UrlEncode(plotCode) + "&f4=" + WebUtility.UrlEncode(description1) + "&f5=" + WebUtility.UrlEncode(description2) + "&f6=" + WebUtility.UrlEncode(description3) + "&f7=" + WebUtility.UrlEncode(descriptionOther) + "&f8=" + WebUtility.UrlEncode(dateSampling) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(mass) + "&f11=" + WebUtility.UrlEncode(timeRealParts[0]) + "&f12=" + WebUtility.UrlEncode(equipment) + "&f13=" + WebUtility.UrlEncode(nameEmployes) + "&f14=" + WebUtility.UrlEncode(f) + "&f15=" + WebUtility.UrlEncode(g) + "&f16=" + WebUtility.UrlEncode(h) + "&f17=" + WebUtility.UrlEncode(i) + "&f18=" + WebUtility.UrlEncode(j) + "&f19=" + WebUtility.UrlEncode(a) + "&f20=" + WebUtility.UrlEncode(m) + "&f21=" + WebUtility.UrlEncode(n) + "&f22=" + WebUtility.UrlEncode(o) + "&f23=" + WebUtility.UrlEncode(p) + "&f24=" + WebUtility.UrlEncode(q) + "&f25=" + WebUtility.UrlEncode(r));
+                        string str = sql.insertRows("bd=gamma&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(numberCanister) + "&f3=" + WebUtility.UrlEncode(plotCode) + "&f4=" + WebUtility.UrlEncode(description1) + "&f5=" + WebUtility.UrlEncode(description2) + "&f6=" + WebUtility.UrlEncode(description3) + "&f7=" + WebUtility.UrlEncode(descriptionOther) + "&f8=" + WebUtility.UrlEncode(dateSampling) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(mass) + "&f11=" + WebUtility.UrlEncode(timeRealParts[0]) + "&f12=" + WebUtility.UrlEncode(equipment) + "&f13=" + WebUtility.UrlEncode(nameEmployes) + "&f14=" + WebUtility.UrlEncode(csValue) + "&f15=" + WebUtility.UrlEncode(csError) + "&f16=" + WebUtility.UrlEncode(csMda) + "&f17=" + WebUtility.UrlEncode(kValue) + "&f18=" + WebUtility.UrlEncode(kError) + "&f19=" + WebUtility.UrlEncode(kMda) + "&f20=" + WebUtility.UrlEncode(raValue) + "&f21=" + WebUtility.UrlEncode(raError) + "&f22=" + WebUtility.UrlEncode(raMda) + "&f23=" + WebUtility.UrlEncode(thValue) + "&f24=" + WebUtility.UrlEncode(thError) + "&f25=" + WebUtility.UrlEncode(thMda));
                     }
                     MessageBox.Show("Обработка закончена! Обнаружено дубликатов:" + count.ToString());
                 }
