@@ -304,9 +304,9 @@ namespace WindowsFormsApp8
         /// </summary>
         private string GetValueXelement(List<XElement> Source, string name)
         {
-            var dd = Source.ToList().Find(x => x.Name == name);
-            if (dd == null) return null;
-            return dd.Attribute("u").Value;
+            var element = Source.Find(x => x.Name == name);
+            if (element == null) return null;
+            return element.Attribute("u").Value;
         }
         private void добавитьЗаписиToolStripMenuItem1_Click(object sender, EventArgs e)
         {
@@ -788,13 +788,13 @@ namespace WindowsFormsApp8
             {
                 // Column 3 is "Участок отбора" in the beta and gamma grids. Its value is the plot
                 // code sent to the server for the join.
-                string split = dgv[3, r].Value.ToString();
-                string objChek = sql.objExcel(split);
-                var cc = JsonConvert.DeserializeObject<List<Otborka>>(objChek);
+                string plotCode = dgv[3, r].Value.ToString();
+                string objChek = sql.objExcel(plotCode);
+                var plots = JsonConvert.DeserializeObject<List<Otborka>>(objChek);
 
                 // Only the first plot returned for a code is used. An empty answer throws here,
                 // which ends DoWork, and RunWorkerCompleted shows the error.
-                arrd[r] = cc[0];
+                arrd[r] = plots[0];
 
                 for (int c = 1; c < dgv.ColumnCount; c++)
                 {
