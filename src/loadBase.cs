@@ -252,7 +252,7 @@ namespace WindowsFormsApp8
                         // The id comes from hidden column 0 and is sent to the server before the
                         // grid row is removed.
                         string id = row.Cells[0].Value.ToString();
-                        string str = sql.deleteRows("bd=otbor&id=" + id);
+                        sql.deleteRows("bd=otbor&id=" + id);
                         dgv.Rows.Remove(row);
                     }
                 }
@@ -266,7 +266,7 @@ namespace WindowsFormsApp8
                     foreach (DataGridViewRow row in dgv.SelectedRows)
                     {
                         string id = row.Cells[0].Value.ToString();
-                        string str = sql.deleteRows("bd=beta&id=" + id);
+                        sql.deleteRows("bd=beta&id=" + id);
                         dgv.Rows.Remove(row);
                     }
                 }
@@ -280,7 +280,7 @@ namespace WindowsFormsApp8
                     foreach (DataGridViewRow row in dgv.SelectedRows)
                     {
                         string id = row.Cells[0].Value.ToString();
-                        string str = sql.deleteRows("bd=gamma&id=" + id);
+                        sql.deleteRows("bd=gamma&id=" + id);
                         dgv.Rows.Remove(row);
                     }
                 }
@@ -334,14 +334,14 @@ namespace WindowsFormsApp8
                     {
                         return;
                     }
-                    string patchFile = folderBrowserDialog1.SelectedPath.ToString();
-                    Properties.Settings.Default["patchSave"] = patchFile.ToString();
+                    string patchFile = folderBrowserDialog1.SelectedPath;
+                    Properties.Settings.Default["patchSave"] = patchFile;
                     Properties.Settings.Default.Save();
                     // All subfolders are searched, so spectra in nested folders are imported as
                     // well.
                     string[] Files = Directory.GetFiles(patchFile, "*.fp3", SearchOption.AllDirectories);
                     // An empty folder tree stops the import before any request is sent.
-                    if (Files.Length != Files.Length || Files.Length == 0)
+                    if (Files.Length == 0)
                     {
                         MessageBox.Show("Проверьте файлы");
                         return;
@@ -487,7 +487,7 @@ namespace WindowsFormsApp8
                         // The fN order is the column order of the beta table. f14–f16 carry Cs-137
                         // value, error and МДА, f17–f19 K-40, and f20–f22 Sr-90, matching grid
                         // columns 14–22. Reordering here shifts data between columns.
-                        string str = sql.insertRows("bd=beta&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(numberCanister) + "&f3=" + WebUtility.UrlEncode(plotCode) + "&f4=" + WebUtility.UrlEncode(description1) + "&f5=" + WebUtility.UrlEncode(description2) + "&f6=" + WebUtility.UrlEncode(description3) + "&f7=" + WebUtility.UrlEncode(descriptionOther) + "&f8=" + WebUtility.UrlEncode(dateSampling) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(mass) + "&f11=" + WebUtility.UrlEncode(timeRealParts[0]) + "&f12=" + WebUtility.UrlEncode(equipment) + "&f13=" + WebUtility.UrlEncode(nameEmployes) + "&f14=" + WebUtility.UrlEncode(csValue) + "&f15=" + WebUtility.UrlEncode(csError) + "&f16=" + WebUtility.UrlEncode(csMda) + "&f17=" + WebUtility.UrlEncode(kValue) + "&f18=" + WebUtility.UrlEncode(kError) + "&f19=" + WebUtility.UrlEncode(kMda) + "&f20=" + WebUtility.UrlEncode(srValue) + "&f21=" + WebUtility.UrlEncode(srError) + "&f22=" + WebUtility.UrlEncode(srMda));
+                        sql.insertRows("bd=beta&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(numberCanister) + "&f3=" + WebUtility.UrlEncode(plotCode) + "&f4=" + WebUtility.UrlEncode(description1) + "&f5=" + WebUtility.UrlEncode(description2) + "&f6=" + WebUtility.UrlEncode(description3) + "&f7=" + WebUtility.UrlEncode(descriptionOther) + "&f8=" + WebUtility.UrlEncode(dateSampling) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(mass) + "&f11=" + WebUtility.UrlEncode(timeRealParts[0]) + "&f12=" + WebUtility.UrlEncode(equipment) + "&f13=" + WebUtility.UrlEncode(nameEmployes) + "&f14=" + WebUtility.UrlEncode(csValue) + "&f15=" + WebUtility.UrlEncode(csError) + "&f16=" + WebUtility.UrlEncode(csMda) + "&f17=" + WebUtility.UrlEncode(kValue) + "&f18=" + WebUtility.UrlEncode(kError) + "&f19=" + WebUtility.UrlEncode(kMda) + "&f20=" + WebUtility.UrlEncode(srValue) + "&f21=" + WebUtility.UrlEncode(srError) + "&f22=" + WebUtility.UrlEncode(srMda));
                     }
                     // The count reports only skipped duplicates. Files skipped by type are not
                     // included.
@@ -509,11 +509,11 @@ namespace WindowsFormsApp8
                     {
                         return;
                     }
-                    string patchFile = folderBrowserDialog1.SelectedPath.ToString();
-                    Properties.Settings.Default["patchSave"] = patchFile.ToString();
+                    string patchFile = folderBrowserDialog1.SelectedPath;
+                    Properties.Settings.Default["patchSave"] = patchFile;
                     Properties.Settings.Default.Save();
                     string[] Files = Directory.GetFiles(patchFile, "*.fp3", SearchOption.AllDirectories);
-                    if (Files.Length != Files.Length || Files.Length == 0)
+                    if (Files.Length == 0)
                     {
                         MessageBox.Show("Проверьте файлы");
                         return;
@@ -630,7 +630,7 @@ namespace WindowsFormsApp8
                                         csError = "<МДА";
                                         csMda = "<МДА";
                                     }
-                                    if (arr[k] == "K-40")
+                                    else if (arr[k] == "K-40")
                                     {
                                         kValue = "<МДА";
                                         kError = "<МДА";
@@ -654,7 +654,7 @@ namespace WindowsFormsApp8
                         }
                         // Same layout as the beta insert, with Ra-226 in f20–f22 and Th-232 in
                         // f23–f25, matching grid columns 20–25.
-                        string str = sql.insertRows("bd=gamma&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(numberCanister) + "&f3=" + WebUtility.UrlEncode(plotCode) + "&f4=" + WebUtility.UrlEncode(description1) + "&f5=" + WebUtility.UrlEncode(description2) + "&f6=" + WebUtility.UrlEncode(description3) + "&f7=" + WebUtility.UrlEncode(descriptionOther) + "&f8=" + WebUtility.UrlEncode(dateSampling) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(mass) + "&f11=" + WebUtility.UrlEncode(timeRealParts[0]) + "&f12=" + WebUtility.UrlEncode(equipment) + "&f13=" + WebUtility.UrlEncode(nameEmployes) + "&f14=" + WebUtility.UrlEncode(csValue) + "&f15=" + WebUtility.UrlEncode(csError) + "&f16=" + WebUtility.UrlEncode(csMda) + "&f17=" + WebUtility.UrlEncode(kValue) + "&f18=" + WebUtility.UrlEncode(kError) + "&f19=" + WebUtility.UrlEncode(kMda) + "&f20=" + WebUtility.UrlEncode(raValue) + "&f21=" + WebUtility.UrlEncode(raError) + "&f22=" + WebUtility.UrlEncode(raMda) + "&f23=" + WebUtility.UrlEncode(thValue) + "&f24=" + WebUtility.UrlEncode(thError) + "&f25=" + WebUtility.UrlEncode(thMda));
+                        sql.insertRows("bd=gamma&f1=" + WebUtility.UrlEncode(spectrum.Last()) + "&f2=" + WebUtility.UrlEncode(numberCanister) + "&f3=" + WebUtility.UrlEncode(plotCode) + "&f4=" + WebUtility.UrlEncode(description1) + "&f5=" + WebUtility.UrlEncode(description2) + "&f6=" + WebUtility.UrlEncode(description3) + "&f7=" + WebUtility.UrlEncode(descriptionOther) + "&f8=" + WebUtility.UrlEncode(dateSampling) + "&f9=" + WebUtility.UrlEncode(type) + "&f10=" + WebUtility.UrlEncode(mass) + "&f11=" + WebUtility.UrlEncode(timeRealParts[0]) + "&f12=" + WebUtility.UrlEncode(equipment) + "&f13=" + WebUtility.UrlEncode(nameEmployes) + "&f14=" + WebUtility.UrlEncode(csValue) + "&f15=" + WebUtility.UrlEncode(csError) + "&f16=" + WebUtility.UrlEncode(csMda) + "&f17=" + WebUtility.UrlEncode(kValue) + "&f18=" + WebUtility.UrlEncode(kError) + "&f19=" + WebUtility.UrlEncode(kMda) + "&f20=" + WebUtility.UrlEncode(raValue) + "&f21=" + WebUtility.UrlEncode(raError) + "&f22=" + WebUtility.UrlEncode(raMda) + "&f23=" + WebUtility.UrlEncode(thValue) + "&f24=" + WebUtility.UrlEncode(thError) + "&f25=" + WebUtility.UrlEncode(thMda));
                     }
                     MessageBox.Show("Обработка закончена! Обнаружено дубликатов:" + count.ToString());
                 }
